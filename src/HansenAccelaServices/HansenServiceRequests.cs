@@ -1,5 +1,3 @@
-using Accela.ACA.Sample.HansenIntegration.HansenRequest;
-using Accela.ACA.Sample.Common;
 
 namespace HansenAccelaServices
 {

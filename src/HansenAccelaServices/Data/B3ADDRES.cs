@@ -1,6 +1,6 @@
 using System;
 
-namespace HansenZenralioServices.Data
+namespace HansenAccelaServices.Data
 {
     /// <summary>
     /// Row of a permit's street address, read from the permitting system's database through Entity

@@ -1,6 +1,6 @@
 using System;
 
-namespace HansenZenralioServices.Data
+namespace HansenAccelaServices.Data
 {
     /// <summary>
     /// Row of a permit's checklist item, read from the permitting system's database for
