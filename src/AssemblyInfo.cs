@@ -37,3 +37,5 @@ using System.Runtime.InteropServices;
 
 [assembly: AssemblyVersion("1.0.0.4")]
 [assembly: AssemblyFileVersion("1.0.0.0")]
+
+[assembly: InternalsVisibleTo("HansenAccelaServices.Tests")]
