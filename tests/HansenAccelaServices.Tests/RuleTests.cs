@@ -68,16 +68,11 @@ namespace HansenAccelaServices.Tests
                 ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
                 ConfigurationFile = Path.GetFullPath("NoCredentials.config")
             });
-            try
-            {
-                domain.DoCallBack(LogInAndExport);
-                Assert.Null(domain.GetData("ticket"));
-                Assert.Equal(0, domain.GetData("exported"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            // The domain is not unloaded: Mono 6.8 sometimes aborts the test host after an unload.
+            domain.DoCallBack(LogInAndExport);
+
+            Assert.Null(domain.GetData("ticket"));
+            Assert.Equal(0, domain.GetData("exported"));
         }
 
         private static void LogInAndExport()
