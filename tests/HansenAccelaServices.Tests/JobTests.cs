@@ -73,13 +73,13 @@ namespace HansenAccelaServices.Tests
         [Fact]
         public void GetHansenServiceReq_exports_the_requests_with_a_case_and_all_they_link_to()
         {
-            Keep(new ServiceRequest { ServiceRequestNumber = 1005, Responsibility = "HINSPE", AddedDateTime = DateTime.Now, HasCase = true, RequestType = 1552, Address = 1806, Priority = "1", Comments = "<p>Tall</p>grass<br>" },
+            Keep(new ServiceRequest { ServiceRequestNumber = 1005, Responsibility = "HINSPE", AddedDateTime = DateTime.Now, HasCase = true, RequestType = 1552, Address = 1806, Priority = "1", Comments = "<p>Tall</p>grass<br>", Area = "NORTH", SubArea = "N1" },
                  new ServiceRequest { ServiceRequestNumber = 1006, Responsibility = "HINSPE", AddedDateTime = DateTime.Now, HasCase = false, RequestType = 1552, Address = 1806 });
             Keep(new ServiceRequestType { RequestTypeKey = 1552, RequestType = "WEEDS" });
-            Keep(new GenericAddress { AddressKey = 1806, StreetNumber = "1007", StreetName = "MAIN" });
+            Keep(new GenericAddress { AddressKey = 1807, StreetName = "ELM" }, new GenericAddress { AddressKey = 1806, StreetNumber = "1007", StreetName = "MAIN" });
             Keep(new CustomerCall { CustomerCallKey = 1001, ServiceRequest = 1005, Contact = 88 });
-            Keep(new Contact { ContactKey = 88, PrimaryPhone = "555-0100" });
-            Keep(new ContactIdentity { IdentityKey = 88, FirstName = "Pat" });
+            Keep(new Contact { ContactKey = 88, Identity = 77, PrimaryPhone = "555-0100" });
+            Keep(new ContactIdentity { IdentityKey = 77, FirstName = "Pat" });
             AddRows(AddressKeyAttribute());
 
             ClassServiceRequest exported = Assert.Single(new HansenServiceRequests().GetHansenServiceReq());
@@ -93,8 +93,8 @@ namespace HansenAccelaServices.Tests
             Assert.Equal("555-0100", exported.ContactPhoneBusiness);
             Assert.Equal("Pat", exported.ContactNameFirst);
             Assert.Equal(555, exported.ReferenceAddressId);
-            const string lineBreak = "6C62284A-539B-428D-9DDB-371CEB05A208";
-            Assert.Equal("Tall" + lineBreak + "grass" + lineBreak, exported.RequestComments);
+            Assert.Null(exported.Area);
+            Assert.Equal("Tall" + Environment.NewLine + "grass" + Environment.NewLine, exported.RequestComments);
         }
 
         [Fact]

@@ -767,25 +767,23 @@ namespace HansenAccelaServices.Business
                     Logger.log.Info("sr.Area: " + sr.Area);
                     if (!string.IsNullOrEmpty(sr.Area))
                     {
-                        // An area code with no match gives null, and reading Description from it
-                        // throws out of the whole export.
+                        // An area code with no match leaves the area empty.
                         Hansen.CRM.CRMArea crmArea = getHansenCrmAreaFromCode(sr.Area, connector.ticket);
-                        serviceRequest.Area = crmArea.Description;
+                        serviceRequest.Area = crmArea?.Description;
                     }
 
                     Logger.log.Info("sr.SubArea: " + sr.SubArea);
                     if (!string.IsNullOrEmpty(sr.SubArea))
                     {
                         Hansen.CRM.CRMSubArea crmSubArea = getHansenCrmSubAreaFromCode(sr.SubArea, connector.ticket);
-                        serviceRequest.SubArea = crmSubArea.Description;
+                        serviceRequest.SubArea = crmSubArea?.Description;
                     }
                    
 
                     try
                     {
-                        // The address lookup logs in again for every request. It uses
-                        // GreaterThanEquals, so when the exact key is missing it can return a row
-                        // with a higher key. Any error here leaves the address fields empty, and
+                        // The address lookup logs in again for every request. Any error here,
+                        // such as no address with this key, leaves the address fields empty, and
                         // the export continues.
                         Hansen.Property.GenericAddress genAdd = GetGenericAddresses(sr.Address.ToString());
                         serviceRequest.StreetNumber = genAdd.StreetNumber;
@@ -847,9 +845,8 @@ namespace HansenAccelaServices.Business
                             serviceRequest.ContactZip = contact.PostalCode;
                             serviceRequest.ContactEmail = contact.EMailAddress;
 
-                            // The contact key is matched against the identity key field of the
-                            // identity search.
-                            Hansen.Resources.ContactIdentity contactIdentity = getContactIdentity(serviceRequest.ContactKey, connector.ticket);
+                            // The contact's identity key gives the caller's names.
+                            Hansen.Resources.ContactIdentity contactIdentity = getContactIdentity(contact.Identity.ToString(), connector.ticket);
                             if (contactIdentity != null)
                             {
                                 serviceRequest.ContactNameFirst = contactIdentity.FirstName;
@@ -910,18 +907,20 @@ namespace HansenAccelaServices.Business
         }
 
         /// <summary>
-        /// Replaces line and block closing tags with a fixed marker string, then removes every
-        /// remaining tag. The non-greedy pattern deletes each tag on its own, so the text between
-        /// tags is kept. For example, "a&lt;p&gt;b&lt;/p&gt;" becomes "ab" followed by the marker.
+        /// Replaces line and block closing tags with a fixed marker string, removes every
+        /// remaining tag, then turns the markers into line breaks. The non-greedy pattern deletes
+        /// each tag on its own, so the text between tags is kept. For example,
+        /// "a&lt;p&gt;b&lt;/p&gt;" becomes "ab" followed by a line break.
         /// </summary>
         private string scrubHtml(string htmlIn)
         {
             htmlIn = htmlIn.Replace("<br>", "6C62284A-539B-428D-9DDB-371CEB05A208");
+            htmlIn = htmlIn.Replace("<br/>", "6C62284A-539B-428D-9DDB-371CEB05A208");
             htmlIn = htmlIn.Replace("</ul>", "6C62284A-539B-428D-9DDB-371CEB05A208");
             htmlIn = htmlIn.Replace("</ol>", "6C62284A-539B-428D-9DDB-371CEB05A208");
             htmlIn = htmlIn.Replace("</p>", "6C62284A-539B-428D-9DDB-371CEB05A208");
             // The marker string is not itself inside angle brackets, so it survives the strip.
-            return Regex.Replace(htmlIn, @"<.*?>", string.Empty);
+            return Regex.Replace(htmlIn, @"<.*?>", string.Empty).Replace("6C62284A-539B-428D-9DDB-371CEB05A208", Environment.NewLine);
         }
 
         /// <summary>
@@ -1395,8 +1394,7 @@ namespace HansenAccelaServices.Business
 
 
         /// <summary>
-        /// Logs in on every call. Uses GreaterThanEquals, so the first returned address may have a
-        /// key above the one asked for.
+        /// Logs in on every call. Returns the address with exactly this key, or null.
         /// </summary>
         public Hansen.Property.GenericAddress GetGenericAddresses(string AddressKey)
         {                
@@ -1407,7 +1405,7 @@ namespace HansenAccelaServices.Business
             searchFields.Field[0] = new Hansen.Core.WebServiceUtilities.SearchField();
             searchFields.Field[0].FieldName = "AddressKey";
             searchFields.Field[0].Value = AddressKey;
-            searchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.GreaterThanEquals;
+            searchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.Equal;
             
             
 
