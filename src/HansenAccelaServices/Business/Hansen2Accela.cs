@@ -300,14 +300,14 @@ namespace HansenAccelaServices.Business
 
 
         /// <summary>
-        /// Looks up the priority section by key. An unknown key or a missing section entry returns
-        /// null.
+        /// Reverse lookup. In the priority section the keys are CRM priority codes and the values
+        /// are case priorities; the first key whose value matches is returned, or null.
         /// </summary>
         public string getHansenPriority(string AccelaPriority)
         {
             NameValueCollection nvc = (NameValueCollection)ConfigurationManager.GetSection("HansenAccelaPriorityMappings");
 
-            return nvc[AccelaPriority];
+            return nvc.AllKeys.FirstOrDefault(key => nvc[key] == AccelaPriority);
         }
 
         /// <summary>
