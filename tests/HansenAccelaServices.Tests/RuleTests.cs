@@ -24,6 +24,16 @@ namespace HansenAccelaServices.Tests
         }
 
         [Fact]
+        public void A_case_date_days_old_gets_the_time_of_day_of_now()
+        {
+            DateTime day = DateTime.Today.AddDays(-3);
+
+            DateTime converted = new Hansen2Accela().convertDateTimeForRequest(day.ToString("d"));
+
+            Assert.InRange((converted - day.Add(DateTime.Now.TimeOfDay)).TotalMinutes, -2, 2);
+        }
+
+        [Fact]
         public void Create_gives_Medium_the_default_medium_priority()
         {
             KeepRequestTypeAndInspector();

@@ -252,8 +252,8 @@ namespace HansenAccelaServices.Business
 
         /// <summary>
         /// Returns the input date with a time of day added, and that time of day is built from the
-        /// hours elapsed since the date. For example, 5.75 hours since then gives parts "5" and
-        /// "75", minutes of 0.75 × 60 = 45, so the result is dateIn plus " 5:45".
+        /// hours elapsed since the date, less whole days. For example, 29.75 hours since then gives
+        /// 5 hours and 0.75 × 60 = 45 minutes, so the result is dateIn plus 5:45.
         /// </summary>
         public DateTime convertDateTimeForRequest(string dateIn)
         {
@@ -264,21 +264,14 @@ namespace HansenAccelaServices.Business
 
                 Console.WriteLine(accelaConvertedTime.ToString());
                 DateTime currentTime = DateTime.Now;
-                double totalHours = (currentTime - accelaConvertedTime).TotalHours;
-                // This splits the text form of the hours on '.'. If the hours are a whole number,
-                // there is no fractional part and indexing [1] throws. A culture that uses a
-                // different decimal separator fails in the same way. Both cases fall back to the
-                // plain date.
-                string[] decimalPieces = totalHours.ToString().Split('.');
-                int minutes = Convert.ToInt32(Convert.ToDouble("0." + decimalPieces[1]) * 60);
+                double totalHours = (currentTime - accelaConvertedTime).TotalHours % 24;
+                int minutes = Convert.ToInt32((totalHours - Math.Floor(totalHours)) * 60);
 
 
                 Console.WriteLine(totalHours);
                 Console.WriteLine(minutes);
 
-                // Elapsed time of 24 hours or more gives an hour field that cannot be parsed,
-                // which also ends in the fallback below.
-                dateOut = Convert.ToDateTime(dateIn + " " + decimalPieces[0] + ":" + minutes);
+                dateOut = accelaConvertedTime.AddHours(Math.Floor(totalHours)).AddMinutes(minutes);
             }
             catch (Exception ex)
             {
