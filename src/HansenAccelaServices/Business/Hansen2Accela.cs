@@ -335,7 +335,7 @@ namespace HansenAccelaServices.Business
         }
 
         /// <summary>
-        /// Matches on street name only and returns just the first address found.
+        /// Matches on street name only and returns just the first address found, or null.
         /// </summary>
         public Hansen.Property.GenericAddress SearchForAddress(string streetName, string ticket)
         {
@@ -355,8 +355,7 @@ namespace HansenAccelaServices.Business
             
             this.logWebServiceResult(result, "SearchByName");
 
-            // Indexing [0] assumes at least one match.
-            return addrCollection.Item[0];
+            return addrCollection.Item.FirstOrDefault();
             
         }
 
@@ -581,9 +580,8 @@ namespace HansenAccelaServices.Business
 
                 //Now that we have initialized the Search Field array we can start giving values to each element.
                 serviceRequestLogSearchFields.Field[0].FieldName = "ServiceRequest.ServiceRequestNumber";
-                // The NotEqual field has no Value set, so the number passed in does not narrow the
-                // search.
-                serviceRequestLogSearchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.NotEqual;
+                serviceRequestLogSearchFields.Field[0].Value = serviceRequestNumber;
+                serviceRequestLogSearchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.Equal;
 
 
                 //We will be loading a ServiceRequestLog object with this line of code.
@@ -1665,8 +1663,7 @@ namespace HansenAccelaServices.Business
         }
 
         /// <summary>
-        /// Returns the matching users as a JSON string, or null on error. The search pairs a user
-        /// name value with a date operator.
+        /// Returns the users matching a fixed user name as a JSON string, or null on error.
         /// </summary>
         public object GetAccessUser()
         {
@@ -1683,7 +1680,7 @@ namespace HansenAccelaServices.Business
                 serviceRequestSearchFields.Field[0].FieldName = "UserName";
                 serviceRequestSearchFields.Field[0].Value = "user01";
 
-                serviceRequestSearchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.DateIsWithin;
+                serviceRequestSearchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.Equal;
 
            
 
