@@ -982,24 +982,24 @@ namespace HansenAccelaServices.Business
             try
             {
                 Logger.log.Info("Service Request Type: " + code);
-                Hansen.CRM.CRMSubAreaCollection crmAreaCollection = new Hansen.CRM.CRMSubAreaCollection();
-                Hansen.Core.WebServiceUtilities.SearchFieldCollection crmAreaSearchFields = new Hansen.Core.WebServiceUtilities.SearchFieldCollection();
+                Hansen.CRM.CRMSubAreaCollection crmSubAreaCollection = new Hansen.CRM.CRMSubAreaCollection();
+                Hansen.Core.WebServiceUtilities.SearchFieldCollection crmSubAreaSearchFields = new Hansen.Core.WebServiceUtilities.SearchFieldCollection();
 
-                crmAreaSearchFields.Field = new Hansen.Core.WebServiceUtilities.SearchField[1];
-                crmAreaSearchFields.Field[0] = new Hansen.Core.WebServiceUtilities.SearchField();
-                crmAreaSearchFields.Field[0].FieldName = "Code";
-                crmAreaSearchFields.Field[0].Value = code;
-                crmAreaSearchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.Equal;
+                crmSubAreaSearchFields.Field = new Hansen.Core.WebServiceUtilities.SearchField[1];
+                crmSubAreaSearchFields.Field[0] = new Hansen.Core.WebServiceUtilities.SearchField();
+                crmSubAreaSearchFields.Field[0].FieldName = "Code";
+                crmSubAreaSearchFields.Field[0].Value = code;
+                crmSubAreaSearchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.Equal;
 
 
-                Hansen.CRM.WebServices.CRMSubAreaCollectionService crmAreaService = new Hansen.CRM.WebServices.CRMSubAreaCollectionService();
-                crmAreaService.Ticket = ticket;
-                Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = crmAreaService.Load(ref crmAreaCollection, crmAreaSearchFields);
+                Hansen.CRM.WebServices.CRMSubAreaCollectionService crmSubAreaService = new Hansen.CRM.WebServices.CRMSubAreaCollectionService();
+                crmSubAreaService.Ticket = ticket;
+                Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = crmSubAreaService.Load(ref crmSubAreaCollection, crmSubAreaSearchFields);
                 this.logWebServiceResult(wsResult, "getHansenCrmAreaFromCode");
 
-                if (crmAreaCollection.Item.Count() > 0)
+                if (crmSubAreaCollection.Item.Count() > 0)
                 {
-                    return crmAreaCollection.Item[0];
+                    return crmSubAreaCollection.Item[0];
                 }
                 else
                 {
@@ -1291,7 +1291,7 @@ namespace HansenAccelaServices.Business
             }
         }
 
-        private Hansen.Resources.ContactIdentity getContactIdentity(string ContactKey, string ticket)
+        private Hansen.Resources.ContactIdentity getContactIdentity(string IdentityKey, string ticket)
         {
             try
             {
@@ -1301,7 +1301,7 @@ namespace HansenAccelaServices.Business
                 contactIdentitySearchFields.Field = new Hansen.Core.WebServiceUtilities.SearchField[1];
                 contactIdentitySearchFields.Field[0] = new Hansen.Core.WebServiceUtilities.SearchField();
                 contactIdentitySearchFields.Field[0].FieldName = "IdentityKey";
-                contactIdentitySearchFields.Field[0].Value = ContactKey;
+                contactIdentitySearchFields.Field[0].Value = IdentityKey;
                 contactIdentitySearchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.Equal;
 
 
@@ -1350,10 +1350,10 @@ namespace HansenAccelaServices.Business
                 genAddSearchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.Equal;
 
 
-                Hansen.Property.WebServices.GenericAddressCollectionService contactIdentityService = new Hansen.Property.WebServices.GenericAddressCollectionService();
+                Hansen.Property.WebServices.GenericAddressCollectionService propertyService = new Hansen.Property.WebServices.GenericAddressCollectionService();
 
-                contactIdentityService.Ticket = ticket;
-                Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = contactIdentityService.Load(ref genAddCollection, genAddSearchFields);
+                propertyService.Ticket = ticket;
+                Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = propertyService.Load(ref genAddCollection, genAddSearchFields);
 
 
                 if (genAddCollection.Item.Count() > 0)
@@ -1548,11 +1548,11 @@ namespace HansenAccelaServices.Business
             HansenAuthentication hansenAuth = new HansenAuthentication();
             HansenTicket connector = hansenAuth.HansenLogin();
 
-            Hansen.Property.WebServices.GenericAddressCollectionService contactIdentityService = new Hansen.Property.WebServices.GenericAddressCollectionService();
+            Hansen.Property.WebServices.GenericAddressCollectionService propertyService = new Hansen.Property.WebServices.GenericAddressCollectionService();
 
-            contactIdentityService.Ticket = connector.ticket;
+            propertyService.Ticket = connector.ticket;
 
-            Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = contactIdentityService.Load(ref genAddCollection, genAddSearchFields);
+            Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = propertyService.Load(ref genAddCollection, genAddSearchFields);
             
             if (genAddCollection.Item.Count() > 0)
             {
@@ -2180,7 +2180,7 @@ namespace HansenAccelaServices.Business
                 {
                     string serivceProviderCode = ConfigurationManager.AppSettings["AccelaServiceProviderCode"];
 
-                    var agencyClient = accelaDB.BCHCKBOXes
+                    var cap = accelaDB.BCHCKBOXes
                         .Where(b => b.SERV_PROV_CODE.Equals(serivceProviderCode)
                         && b.B1_PER_ID1.Equals(capPart1)
                         && b.B1_PER_ID2.Equals(capPart2)
@@ -2188,10 +2188,10 @@ namespace HansenAccelaServices.Business
                         )
                         .FirstOrDefault();
 
-                    Logger.log.Info("cap.B1_CHECKLIST_COMMENT before set: " + agencyClient.B1_CHECKLIST_COMMENT);
-                    agencyClient.B1_CHECKLIST_COMMENT = hansenSRNo.ToString();
+                    Logger.log.Info("cap.B1_CHECKLIST_COMMENT before set: " + cap.B1_CHECKLIST_COMMENT);
+                    cap.B1_CHECKLIST_COMMENT = hansenSRNo.ToString();
                     int capSRSetResult = accelaDB.SaveChanges();
-                    Logger.log.Info("cap.B1_CHECKLIST_COMMENT after set/save: " + agencyClient.B1_CHECKLIST_COMMENT);
+                    Logger.log.Info("cap.B1_CHECKLIST_COMMENT after set/save: " + cap.B1_CHECKLIST_COMMENT);
                     Logger.log.Info("setHansenSRNoInAccelaCase context.SaveChanges Code: " + capSRSetResult);
                     Logger.log.Info("End setHansenSRNoInAccelaCase...");
                 }
@@ -2325,7 +2325,7 @@ namespace HansenAccelaServices.Business
         /// </summary>
         private string getAccelaComplaint1(string capPart1, string capPart2, string capPart3)
         {
-            BCHCKBOX register = null;
+            BCHCKBOX complaint1 = null;
             try
             {
                 Logger.log.Info("Begin getAccelaComplaint1...");
@@ -2336,7 +2336,7 @@ namespace HansenAccelaServices.Business
                     string accelaComplaint1Label = ConfigurationManager.AppSettings["AccelaComplaint1Label"];
                     Logger.log.Info("SerivceProviderCode: " + serivceProviderCode);
                     Logger.log.Info("AccelaComplaint1Label: " + accelaComplaint1Label);
-                    register = accelaDB.BCHCKBOXes
+                    complaint1 = accelaDB.BCHCKBOXes
                            .Where(b => b.SERV_PROV_CODE.Equals(serivceProviderCode) &&
                                b.B1_ACT_STATUS.Equals("H_CASE") &&
                            b.B1_CHECKBOX_DESC.Equals(accelaComplaint1Label) &&
@@ -2346,11 +2346,11 @@ namespace HansenAccelaServices.Business
                            )
                            .FirstOrDefault();
 
-                    if (register != null)
+                    if (complaint1 != null)
                     {
-                        Logger.log.Info("complaint1.B1_CHECKLIST_COMMENT: " + register.B1_CHECKLIST_COMMENT);
+                        Logger.log.Info("complaint1.B1_CHECKLIST_COMMENT: " + complaint1.B1_CHECKLIST_COMMENT);
                         Logger.log.Info("End getAccelaComplaint1...");
-                        return register.B1_CHECKLIST_COMMENT;
+                        return complaint1.B1_CHECKLIST_COMMENT;
                     }
                     else
                     {
@@ -2387,22 +2387,22 @@ namespace HansenAccelaServices.Business
                 {
 
                     string agencyValue = ConfigurationManager.AppSettings["AccelaServiceProviderCode"];
-                    string complaintLabel = ConfigurationManager.AppSettings["AccelaHansenSRLabel"];
+                    string hansenSRLabel = ConfigurationManager.AppSettings["AccelaHansenSRLabel"];
 
-                    var Caches = agencyClient.BCHCKBOXes
+                    var capsNotInHansen = agencyClient.BCHCKBOXes
                       .Where(b => b.SERV_PROV_CODE.Equals(agencyValue) &&
                               b.B1_ACT_STATUS.Equals("H_CASE") &&
-                          b.B1_CHECKBOX_DESC.Equals(complaintLabel) &&
+                          b.B1_CHECKBOX_DESC.Equals(hansenSRLabel) &&
                           b.B1_CHECKLIST_COMMENT.CompareTo("1") <= 0
                           );
-                    if (Caches != null)
+                    if (capsNotInHansen != null)
                     {
 
-                        Logger.log.Info("Number of Cases Not In Hansen: " + Caches.Count());
+                        Logger.log.Info("Number of Cases Not In Hansen: " + capsNotInHansen.Count());
                     }
 
                     Logger.log.Info("End GetAccelaCapIds...");
-                    return Caches;
+                    return capsNotInHansen;
                 }
             }
             catch (Exception ex)
