@@ -1674,13 +1674,13 @@ namespace HansenAccelaServices.Business
             try
             {
                 //START - Setup Search
-                Hansen.Core.WebServiceUtilities.SearchFieldCollection serviceRequestSearchFields = new Hansen.Core.WebServiceUtilities.SearchFieldCollection();
-                serviceRequestSearchFields.Field = new Hansen.Core.WebServiceUtilities.SearchField[1];
-                serviceRequestSearchFields.Field[0] = new Hansen.Core.WebServiceUtilities.SearchField();
-                serviceRequestSearchFields.Field[0].FieldName = "UserName";
-                serviceRequestSearchFields.Field[0].Value = "user01";
+                Hansen.Core.WebServiceUtilities.SearchFieldCollection searchFields = new Hansen.Core.WebServiceUtilities.SearchFieldCollection();
+                searchFields.Field = new Hansen.Core.WebServiceUtilities.SearchField[1];
+                searchFields.Field[0] = new Hansen.Core.WebServiceUtilities.SearchField();
+                searchFields.Field[0].FieldName = "UserName";
+                searchFields.Field[0].Value = "user01";
 
-                serviceRequestSearchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.Equal;
+                searchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.Equal;
 
            
 
@@ -1689,12 +1689,12 @@ namespace HansenAccelaServices.Business
                 HansenTicket connector = hansenAuth.HansenLogin();
 
                 //Create the service request
-                Hansen.Core.AccessControl.WebServices.AccessUserCollectionService serviceUserService = new Hansen.Core.AccessControl.WebServices.AccessUserCollectionService();
-                serviceUserService.Ticket = connector.ticket;
+                Hansen.Core.AccessControl.WebServices.AccessUserCollectionService accessUserService = new Hansen.Core.AccessControl.WebServices.AccessUserCollectionService();
+                accessUserService.Ticket = connector.ticket;
 
               
-                Hansen.Core.AccessControl.AccessUserCollection serviceUserCollection = new Hansen.Core.AccessControl.AccessUserCollection();
-                Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = serviceUserService.Load(ref serviceUserCollection, serviceRequestSearchFields);
+                Hansen.Core.AccessControl.AccessUserCollection accessUserCollection = new Hansen.Core.AccessControl.AccessUserCollection();
+                Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = accessUserService.Load(ref accessUserCollection, searchFields);
 
                 Logger.log.Info("Code: " + wsResult.Code);
                 Logger.log.Info("Message: " + wsResult.Message);             
@@ -1703,7 +1703,7 @@ namespace HansenAccelaServices.Business
 
                 JavaScriptSerializer js = new JavaScriptSerializer();
 
-                foreach (Hansen.Core.AccessControl.AccessUser user in serviceUserCollection.Item)
+                foreach (Hansen.Core.AccessControl.AccessUser user in accessUserCollection.Item)
                 {
                     Logger.log.Info("Adding record: ");
 
@@ -1738,14 +1738,14 @@ namespace HansenAccelaServices.Business
             try
             {
                 //START - Setup Search
-                Hansen.Core.WebServiceUtilities.SearchFieldCollection serviceRequestSearchFields = new Hansen.Core.WebServiceUtilities.SearchFieldCollection();
-                serviceRequestSearchFields.Field = new Hansen.Core.WebServiceUtilities.SearchField[1];
-                serviceRequestSearchFields.Field[0] = new Hansen.Core.WebServiceUtilities.SearchField();
-                serviceRequestSearchFields.Field[0].FieldName = "EmployeeID";
-                serviceRequestSearchFields.Field[0].Value = "EMP01";
+                Hansen.Core.WebServiceUtilities.SearchFieldCollection searchFields = new Hansen.Core.WebServiceUtilities.SearchFieldCollection();
+                searchFields.Field = new Hansen.Core.WebServiceUtilities.SearchField[1];
+                searchFields.Field[0] = new Hansen.Core.WebServiceUtilities.SearchField();
+                searchFields.Field[0].FieldName = "EmployeeID";
+                searchFields.Field[0].Value = "EMP01";
 
                 //The operation is going to be an Equal. For more existing options you can refer to the ComparisonOperator class in Framework.
-                serviceRequestSearchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.Equal;
+                searchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.Equal;
 
 
 
@@ -1754,23 +1754,23 @@ namespace HansenAccelaServices.Business
                 HansenTicket connector = hansenAuth.HansenLogin();
 
                 //Create the service request
-                Hansen.Resources.WebServices.EmployeeCollectionService serviceUserService = new Hansen.Resources.WebServices.EmployeeCollectionService();
-                serviceUserService.Ticket = connector.ticket;
+                Hansen.Resources.WebServices.EmployeeCollectionService employeeService = new Hansen.Resources.WebServices.EmployeeCollectionService();
+                employeeService.Ticket = connector.ticket;
 
 
-                Hansen.Resources.EmployeeCollection serviceUserCollection = new Hansen.Resources.EmployeeCollection();
-                Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = serviceUserService.Load(ref serviceUserCollection, serviceRequestSearchFields);
+                Hansen.Resources.EmployeeCollection employeeCollection = new Hansen.Resources.EmployeeCollection();
+                Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = employeeService.Load(ref employeeCollection, searchFields);
 
                 List<object> emps = new List<object>();
 
                 JavaScriptSerializer js = new JavaScriptSerializer();
 
-                foreach (Hansen.Resources.Employee user in serviceUserCollection.Item)
+                foreach (Hansen.Resources.Employee employee in employeeCollection.Item)
                 {
                     Logger.log.Info("Adding record: ");
               
 
-                    emps.Add(user);
+                    emps.Add(employee);
 
                 }
                 return js.Serialize(emps);
@@ -1801,14 +1801,14 @@ namespace HansenAccelaServices.Business
             try
             {
                 //START - Setup Search
-                Hansen.Core.WebServiceUtilities.SearchFieldCollection serviceRequestSearchFields = new Hansen.Core.WebServiceUtilities.SearchFieldCollection();
-                serviceRequestSearchFields.Field = new Hansen.Core.WebServiceUtilities.SearchField[1];
-                serviceRequestSearchFields.Field[0] = new Hansen.Core.WebServiceUtilities.SearchField();
-                serviceRequestSearchFields.Field[0].FieldName = "RequestTypeKey";
-                serviceRequestSearchFields.Field[0].Value = "1552";
+                Hansen.Core.WebServiceUtilities.SearchFieldCollection searchFields = new Hansen.Core.WebServiceUtilities.SearchFieldCollection();
+                searchFields.Field = new Hansen.Core.WebServiceUtilities.SearchField[1];
+                searchFields.Field[0] = new Hansen.Core.WebServiceUtilities.SearchField();
+                searchFields.Field[0].FieldName = "RequestTypeKey";
+                searchFields.Field[0].Value = "1552";
 
                 //The operation is going to be an Equal. For more existing options you can refer to the ComparisonOperator class in Framework.
-                serviceRequestSearchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.Equal;
+                searchFields.Field[0].Operation = Hansen.Core.Data.ComparisonOperator.Equal;
 
 
 
@@ -1821,19 +1821,19 @@ namespace HansenAccelaServices.Business
                 serviceRequestTypeService.Ticket = connector.ticket;
 
 
-                Hansen.CRM.ServiceRequestTypeCollection serviceUserCollection = new Hansen.CRM.ServiceRequestTypeCollection();
-                Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = serviceRequestTypeService.Load(ref serviceUserCollection, serviceRequestSearchFields);
+                Hansen.CRM.ServiceRequestTypeCollection serviceRequestTypeCollection = new Hansen.CRM.ServiceRequestTypeCollection();
+                Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = serviceRequestTypeService.Load(ref serviceRequestTypeCollection, searchFields);
 
-                List<object> users = new List<object>();
+                List<object> requestTypes = new List<object>();
 
                 JavaScriptSerializer js = new JavaScriptSerializer();
 
-                foreach (Hansen.CRM.ServiceRequestType user in serviceUserCollection.Item)
+                foreach (Hansen.CRM.ServiceRequestType requestType in serviceRequestTypeCollection.Item)
                 {
                     Logger.log.Info("Adding record: ");
-                    users.Add(user);
+                    requestTypes.Add(requestType);
                 }
-                return js.Serialize(users);
+                return js.Serialize(requestTypes);
 
             }
             catch (Exception ex)
