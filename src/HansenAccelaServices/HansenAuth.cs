@@ -7,8 +7,8 @@ namespace HansenAccelaServices
     {
         public string GetTicket()
         {
-            HansenAuthentication h2a = new HansenAuthentication();
-            return h2a.GetTicket();
+            HansenAuthentication hansenAuth = new HansenAuthentication();
+            return hansenAuth.GetTicket();
         }
 
     }

@@ -8,9 +8,9 @@ namespace HansenAccelaServices
     {
         public bool SetAccelaRecordId(string serviceRequestNumber, string AccelaRecordId)
         {
-            Hansen2Accela Ha = new Hansen2Accela();
+            Hansen2Accela h2a = new Hansen2Accela();
            Logger.InitLogger();
-                return Ha.SetAccelaRecordId(serviceRequestNumber, AccelaRecordId);
+                return h2a.SetAccelaRecordId(serviceRequestNumber, AccelaRecordId);
         }
     }
 

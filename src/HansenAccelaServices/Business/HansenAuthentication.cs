@@ -56,14 +56,14 @@ namespace HansenAccelaServices.Business
                 Hansen.Core.WebServices.Proxy.Client.WebServiceProxyBase.BaseUri = ConfigurationManager.AppSettings["HansenBaseUri"];
 
                 HansenTicket newTicket = new HansenTicket();
-                LoginService Login = new LoginService();
+                LoginService loginService = new LoginService();
 
                 String hansenUser = ConfigurationManager.AppSettings["HansenWSUser"];
                 String hansenPassword = ConfigurationManager.AppSettings["HansenWSPassword"];
                 String hansenProvider = ConfigurationManager.AppSettings["HansenProvider"];
 
                 String ticket = string.Empty;
-                Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = Login.ServiceLogin(hansenProvider, hansenUser, hansenPassword, out ticket);
+                Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = loginService.ServiceLogin(hansenProvider, hansenUser, hansenPassword, out ticket);
 
                 newTicket.WSResults = wsResult;
                 logWebServiceResult(wsResult, "GetTicket", hansenUser, hansenPassword);
