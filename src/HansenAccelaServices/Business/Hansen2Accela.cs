@@ -64,12 +64,11 @@ namespace HansenAccelaServices.Business
                     // <new resolution> | Status Comments: <text><br/>X".
                     serviceRequest.Comments = DateTime.Now + " | " + serviceRequest.Resolution + " | " + requestIn.Resolution + " | Status Comments: " + requestIn.RequestComments + "<br/>" + commentsBuffer;                    
 
-                    Hansen.Core.WebServiceUtilities.WebServiceResult result = new Hansen.Core.WebServiceUtilities.WebServiceResult();
                     Hansen.CRM.WebServices.ServiceRequestService serviceRequestService = new Hansen.CRM.WebServices.ServiceRequestService();
                     serviceRequestService.Ticket = connector.ticket;
                     // The request is passed by ref, so any fields the service changes on save are
                     // copied back into the local object.
-                    result = serviceRequestService.Update(ref serviceRequest);
+                    Hansen.Core.WebServiceUtilities.WebServiceResult result = serviceRequestService.Update(ref serviceRequest);
                     this.logWebServiceResult(result, "UpdateStatusHansenServiceRequest");
                 }
                 else
@@ -728,7 +727,6 @@ namespace HansenAccelaServices.Business
                 //BEGIN - New Service Requests
 
                 List<HansenAccelaServices.Data.ClassServiceRequest> newRequests = new List<HansenAccelaServices.Data.ClassServiceRequest>();
-                JavaScriptSerializer js = new JavaScriptSerializer();
 
                 foreach (Hansen.CRM.ServiceRequest sr in serviceRequestCollection.Item)
                 {
@@ -1884,7 +1882,6 @@ namespace HansenAccelaServices.Business
                 Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = customerCallService.Load(ref customerCallCollection, searchFields);
                 this.logWebServiceResult(wsResult, "GetCustomerCall");
                 List<HansenAccelaServices.Data.ClassServiceRequest> requests = new List<HansenAccelaServices.Data.ClassServiceRequest>();
-                JavaScriptSerializer js = new JavaScriptSerializer();
 
                 if (customerCallCollection.Item.Count() > 0)
                 {

@@ -55,7 +55,6 @@ namespace HansenAccelaServices.Business
                 //Set Up Hansen Proxy Settings
                 Hansen.Core.WebServices.Proxy.Client.WebServiceProxyBase.BaseUri = ConfigurationManager.AppSettings["HansenBaseUri"];
 
-                HansenTicket newTicket = new HansenTicket();
                 LoginService loginService = new LoginService();
 
                 String hansenUser = ConfigurationManager.AppSettings["HansenWSUser"];
@@ -65,10 +64,8 @@ namespace HansenAccelaServices.Business
                 String ticket = string.Empty;
                 Hansen.Core.WebServiceUtilities.WebServiceResult wsResult = loginService.ServiceLogin(hansenProvider, hansenUser, hansenPassword, out ticket);
 
-                newTicket.WSResults = wsResult;
                 logWebServiceResult(wsResult, "GetTicket", hansenUser, hansenPassword);
-                newTicket.ticket = ticket;
-                return newTicket.ticket;
+                return ticket;
             }
             catch (Exception ex)
             {
